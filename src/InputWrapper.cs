@@ -1,0 +1,4 @@
+public static class InputWrapper
+{
+	public static bool isCursorOverUI;
+}
