@@ -40,7 +40,7 @@ public class LoadLevelManager : MonoBehaviour
 
 	void ProcessGameDataFromXML ()
 	{
-		System.IO.StreamReader sr = new System.IO.StreamReader (Application.dataPath + "/SweetHalloween/Resources/TMX/1.tmx");
+		using System.IO.StreamReader sr = new System.IO.StreamReader (Application.dataPath + "/SweetHalloween/Resources/TMX/1.tmx");
 		print (sr.ReadToEnd ());
 	}
 }
