@@ -33,8 +33,7 @@ public class LoadLevelManager : MonoBehaviour
 	IEnumerator LoadLevelRoutine(string levelName)
 	{
 		panel.SetActive (true);
-		AsyncOperation req = SceneManager.LoadSceneAsync (levelName);
-		yield return req;
+		yield return SceneManager.LoadSceneAsync (levelName);
 		panel.SetActive (false);
 	}
 
